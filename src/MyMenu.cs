@@ -61,6 +61,8 @@ public class MyMenu : MonoBehaviour
 	
 	private void Awake()
 	{
+		// A game over stops time; the menu's timers need it running.
+		Time.timeScale = 1;
 
 		// PlayerPrefs.GetInt returns 0 for a missing key. A fresh install, or any non-positive
 		// value, therefore starts each checkpoint at 1, which the unlock checks treat as nothing
@@ -92,10 +94,6 @@ public class MyMenu : MonoBehaviour
 		ShowLoading.SetActive(false);
 		source = GetComponent<AudioSource>();
 
-		// Sound is set on at every launch before it is read, so the choice made in Sound() lasts
-		// only for the current session.
-		PlayerPrefs.SetInt ("sound", 1);
-	
 
 		if (PlayerPrefs.GetInt ("sound", -1) == -1) {
 
@@ -199,8 +197,7 @@ public void Play()
 /// </summary>
 private IEnumerator WaitAndShow()
 {
-			// WaitForSeconds runs on scaled time, so with Time.timeScale at 0 the loading text
-			// stays visible.
+			// WaitForSeconds runs on scaled time, which Awake sets running.
 			yield return new WaitForSeconds(3f);
 				print ("Hide Loading text after 3 seconds");
 				ShowLoading.SetActive (false);

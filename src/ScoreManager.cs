@@ -19,6 +19,7 @@ public class ScoreManager : MonoBehaviour
     float lastestDistance;
 
     float timeTemp;
+    float nextWaveTime;
     bool showdistance;
     int scorePlus;
     public static int BulletsFired;
@@ -150,9 +151,9 @@ public class ScoreManager : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // All of these banners share timeTemp, so each one hides 3 seconds after the most recent
-        // AddScore call, not 3 seconds after it was shown. A banner raised long after the last
-        // AddScore hides on the very next frame.
+        // The New Wave banner hides 3 seconds after it was raised. The others share timeTemp, so
+        // each one hides 3 seconds after the most recent AddScore call, not 3 seconds after it was
+        // shown. Such a banner raised long after the last AddScore hides on the very next frame.
         if (showdistance && Time.time >= timeTemp + 3)
         {
             showdistance = false;
@@ -160,7 +161,7 @@ public class ScoreManager : MonoBehaviour
 
 
 
-        if (showNextWave && Time.time >= timeTemp + 3)
+        if (showNextWave && Time.time >= nextWaveTime + 3)
         {
             showNextWave = false;
         }
@@ -436,14 +437,16 @@ public class ScoreManager : MonoBehaviour
             wavePoint10.SetActive(true);
         }
         // The H key moves to the next wave below 9 without checking that the current wave is
-        // complete. It does not clear checkRunningWave, so the new wave's setup block does not run
-        // until that flag is cleared elsewhere.
+        // complete. Like the Next button, it clears checkRunningWave, so the new wave's setup
+        // block runs on the next frame.
         if (Input.GetKeyUp(KeyCode.H) && PlayerPrefs.GetInt("WavePoints") < 9)
         {
             PlayerPrefs.SetInt("WavePoints", PlayerPrefs.GetInt("WavePoints") + 1);
             PlayerPrefs.Save();
 
             showNextWave = true;
+            nextWaveTime = Time.time;
+            checkRunningWave = false;
             Targets = 0;
             isLevelComplete = false;
             isLevelCompAds = true;
@@ -672,6 +675,7 @@ public class ScoreManager : MonoBehaviour
                         PlayerPrefs.Save();
 
                         showNextWave    = true;
+                        nextWaveTime    = Time.time;
                         Targets         = 0;
                         // The accuracy counters are reset only when moving to the next wave. They
                         // are also reset in Awake on each scene load.
