@@ -74,9 +74,12 @@ public static class Player
 	}
 
 	/// <summary>What a button, a slider or another script does: calls the public method of the
-	/// behaviour in the scene that has it, with the arguments converted to its parameters.</summary>
+	/// behaviour in the scene that has it, with the arguments converted to its parameters. A slider
+	/// wired to the method is moved to the value first.</summary>
 	static void Call(string name, string[] args)
 	{
+		if (Scenes.sliders.TryGetValue(name, out var slider))
+			slider.value = float.Parse(args[0], CultureInfo.InvariantCulture);
 		foreach (var behaviour in Behaviours())
 		{
 			var method = behaviour.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);

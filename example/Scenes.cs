@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
@@ -7,6 +8,9 @@ using UnityEngine.UI;
 /// </summary>
 public static class Scenes
 {
+	/// <summary>The slider whose moves call each handler, as uGUI wires them in the scene.</summary>
+	public static readonly Dictionary<string, Slider> sliders = new Dictionary<string, Slider>();
+
 	public static void Register()
 	{
 		Engine.scenes[0] = Menu;
@@ -21,6 +25,7 @@ public static class Scenes
 		var menu = Fill(menuObject.AddComponent<MyMenu>());
 		menu.Store_Object = Fill(new GameObject[3], "Store_Object");
 		menu.Store_Object[0].SetActive(true);
+		sliders["AdjSenstivity"] = menu.slidVal;
 
 		var levels = Fill(new GameObject("LevelSelect").AddComponent<levelMenu>());
 		// The notice of a locked stage is the message that the menu hides when it moves on.
