@@ -237,14 +237,14 @@ namespace UnityEngine
 	/// <summary>
 	/// The player loop. Scenes are registered by build index as code that builds their objects;
 	/// loading one ends the old scene's objects and coroutines, builds the new one, then runs Awake
-	/// on its behaviours. Each frame runs, for behaviours on active objects, Start once before the
-	/// first Update, then Update, then the coroutines, then OnGUI; a load asked for during a frame
-	/// happens at its end.
+	/// on its behaviours. Each frame runs Start once before a behaviour's first Update, then Update,
+	/// then the coroutines, then OnGUI; a load asked for during a frame happens at its end. Only
+	/// behaviours on active objects run, and a coroutine ends when its object is hidden.
 	/// </summary>
 	public static class Engine
 	{
 		public static readonly Dictionary<int, Action> scenes = new Dictionary<int, Action>();
-		public static List<GameObject> objects = new List<GameObject>();
+		public static List<GameObject> objects { get; private set; } = new List<GameObject>();
 		/// <summary>Set by Application.Quit.</summary>
 		public static bool quit;
 
@@ -281,7 +281,7 @@ namespace UnityEngine
 			started.Clear();
 			Application.loadedLevel = index;
 			scenes[index]();
-			foreach (var behaviour in Behaviours(false))
+			foreach (var behaviour in Behaviours())
 				Send(behaviour, "Awake");
 		}
 
@@ -290,20 +290,20 @@ namespace UnityEngine
 			frame++;
 			Time.deltaTime = step * Time.timeScale;
 			Time.time += Time.deltaTime;
-			foreach (var behaviour in Behaviours(true))
+			foreach (var behaviour in Behaviours())
 				if (started.Add(behaviour))
 					Send(behaviour, "Start");
-			foreach (var behaviour in Behaviours(true))
+			foreach (var behaviour in Behaviours())
 				Send(behaviour, "Update");
 			foreach (var routine in routines.ToList())
 			{
 				if (!routine.owner.gameObject.activeSelf)
 					routines.Remove(routine);
-				else if (routines.Contains(routine) && routine.frame < frame && Time.time >= routine.until)
+				else if (routine.frame < frame && Time.time >= routine.until)
 					Resume(routine);
 			}
 			GUI.drawn.Clear();
-			foreach (var behaviour in Behaviours(true))
+			foreach (var behaviour in Behaviours())
 				Send(behaviour, "OnGUI");
 			Input.EndFrame();
 			if (pendingLoad >= 0)
@@ -345,9 +345,9 @@ namespace UnityEngine
 			routine.until = routine.body.Current is WaitForSeconds wait ? Time.time + wait.seconds : 0;
 		}
 
-		static List<MonoBehaviour> Behaviours(bool activeOnly)
+		static List<MonoBehaviour> Behaviours()
 		{
-			return objects.Where(o => !activeOnly || o.activeSelf).SelectMany(o => o.GetComponents<MonoBehaviour>()).ToList();
+			return objects.Where(o => o.activeSelf).SelectMany(o => o.GetComponents<MonoBehaviour>()).ToList();
 		}
 
 		/// <summary>Calls the behaviour's message method, if it has one and its object is active; an
@@ -355,7 +355,7 @@ namespace UnityEngine
 		static void Send(MonoBehaviour behaviour, string message)
 		{
 			var method = behaviour.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (method == null || (message != "Awake" && !behaviour.gameObject.activeSelf))
+			if (method == null || !behaviour.gameObject.activeSelf)
 				return;
 			try
 			{
