@@ -112,7 +112,7 @@ public class GameTests : PlayerTest
 	{
 		PlayerPrefs.SetInt("CheckPoint" + map, checkpoint);
 		Enter(map, stage);
-		Run("set Targets " + Find<ScoreManager>().GetType().GetField("TotalTargets").GetValue(null), "frames 5");
+		Run("set Targets " + ScoreManager.TotalTargets, "frames 5");
 		Assert.Equal(expected, PlayerPrefs.GetInt("CheckPoint" + map));
 	}
 
