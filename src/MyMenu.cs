@@ -170,6 +170,9 @@ public class MyMenu : MonoBehaviour
 			Store_Menu.SetActive (false);
 			NG_Menu.SetActive (false);
 			Set_Menu.SetActive (false);
+			ShowMessage.SetActive (false);
+			DesertLevelMenu.SetActive(false);
+			SafariLevelMenu.SetActive(false);
 		
 			Exit_Menu.SetActive (!isQuit);
 		

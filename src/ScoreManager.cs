@@ -475,8 +475,9 @@ public class ScoreManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Adds the static Points to the saved total coins. The score parameter is ignored. Calling it
-    /// more than once without resetting Points adds the same Points to the total again.
+    /// Adds the static Points to the saved total coins; the distance popup shows score as its
+    /// bonus. Calling it more than once without resetting Points adds the same Points to the total
+    /// again.
     /// </summary>
     public void AddScore(int score, float distance)
     {
@@ -484,6 +485,7 @@ public class ScoreManager : MonoBehaviour
         PlayerPrefs.Save();
         print("Score is :" + Score);
         lastestDistance = distance;
+        scorePlus = score;
 
         // Keeps the longest distance seen this scene. It also starts the 3-second timer for the
         // distance popup.

@@ -50,13 +50,16 @@ public class levelMenu : MonoBehaviour {
 			switch(Button)
 			{
 			case "B1":
-				// Desert B1 is the only stage with no else branch, so a locked B1 shows no notice.
 				if(PlayerPrefs.GetInt ("CheckPointDesert")>=1)
 				{
 					PlayerPrefs.SetInt("WavePoints",1);
 					levelMenu1.SetActive(false);
 					loadingScreen.SetActive(true);
 					StartCoroutine(this.LoadNewScene());
+				}
+				else{
+					LockedText.SetActive (true);
+					StartCoroutine (WaitAndShow (2));
 				}
 				break;
 			case "B2":

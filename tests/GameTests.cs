@@ -171,9 +171,9 @@ public class GameTests : PlayerTest
 		Run("set Points 25", "call AddScore 10 120.5", "call AddScore 10 80", "frames 1");
 		Assert.Equal(50, PlayerPrefs.GetInt("TotalCoins"));
 		Assert.Equal(120.5f, Find<ScoreManager>().BestDistance);
-		Assert.Contains("\"80 M.\n+0\"", Drawn());
+		Assert.Contains("\"80 M.\n+10\"", Drawn());
 		Run("frames 85");
-		Assert.Contains("\"80 M.\n+0\"", Drawn());
+		Assert.Contains("\"80 M.\n+10\"", Drawn());
 		Run("frames 6");
 		Assert.DoesNotContain("M.", Drawn());
 	}

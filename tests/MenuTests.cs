@@ -167,6 +167,8 @@ public class MenuTests : PlayerTest
 		Assert.True(CallUnityAd.isUnityads);
 		Run("key Escape");
 		Assert.Equal(new[] { "Main_Menu" }, ActiveOf(Panels));
+		Run("call Map1", "call CheckLevel B2", "key Escape");
+		Assert.Equal(new[] { "Exit_Menu" }, ActiveOf(Panels.Concat(new[] { "ShowMessage", "DesertLevelMenu" }).ToArray()));
 
 		Run("call Rate", "call More", "call Share");
 		Assert.Contains("[Application.OpenURL] https://play.google.com/store/apps/details?id=com.weltafen.hunting.animals.with.sniper", output.ToString());
