@@ -26,7 +26,7 @@ public class ScoreManager : MonoBehaviour
     public static int TargetsHit;
     public static int    Targets, TotalTargets;
     float
-            temp, PauseStrt, PauseEnd;
+            temp, PauseStrt, PausedTime;
     bool
         Level9Count, Level10Count;
     float TotalTime, displayMinutes, displaySeconds;
@@ -208,7 +208,7 @@ public class ScoreManager : MonoBehaviour
             }            
         }
 
-        // Escape toggles pause, except after game over. PauseEnd collects the total paused time
+        // Escape toggles pause, except after game over. PausedTime collects the total paused time
         // across every pause.
         if (Input.GetKeyUp(KeyCode.Escape) && !isGameOver)
         { 
@@ -220,7 +220,7 @@ public class ScoreManager : MonoBehaviour
             if (!isPause)
             {              
                 isPause = false;
-                PauseEnd = (Time.time - PauseStrt) + PauseEnd;
+                PausedTime = (Time.time - PauseStrt) + PausedTime;
             }
         }
         // Each wave block runs once, on the first frame its wave number is seen. checkRunningWave
@@ -605,7 +605,7 @@ public class ScoreManager : MonoBehaviour
             if (GUI.Button(new Rect(Screen.width * 0.2f, Screen.height * 0.55f, Screen.width * 0.15f, Screen.height * 0.15f), string.Empty, ResumeBtn))
             {
                 isPause = false;
-                PauseEnd = (Time.time - PauseStrt) + PauseEnd;
+                PausedTime = (Time.time - PauseStrt) + PausedTime;
             }
             if (GUI.Button(new Rect(Screen.width * 0.45f, Screen.height * 0.55f, Screen.width * 0.15f, Screen.height * 0.15f), string.Empty, RestartBtn))
             {
@@ -650,8 +650,8 @@ public class ScoreManager : MonoBehaviour
 
             // With no bullets fired, the division is float 0/0, which gives NaN. Casting that to
             // int gives a value that is not a real percentage.
-            int GetAccuracy = (int)(((float)TargetsHit / (float)BulletsFired) * 100);
-            GUI.Label(new Rect(Screen.width * 0.35f, Screen.height * 0.28f, Screen.width * 0.8f, Screen.height * 0.07f), "Accuracy : " + GetAccuracy + "%");
+            int accuracy = (int)(((float)TargetsHit / BulletsFired) * 100);
+            GUI.Label(new Rect(Screen.width * 0.35f, Screen.height * 0.28f, Screen.width * 0.8f, Screen.height * 0.07f), "Accuracy : " + accuracy + "%");
 
             GUI.Label(new Rect(Screen.width * 0.35f, Screen.height * 0.38f, Screen.width * 0.8f, Screen.height * 0.07f), "Coins Earned :" + Points);
 
